@@ -1,0 +1,87 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Plays a scene as the example does: cleared saves and statics, the scene builder's scene, frames
+/// of 1/30 s, clicks, Escape and taps.
+/// </summary>
+static class Play
+{
+    public const float Step = 1f / 30f;
+
+    /// <summary>Clears the saves and the game's statics, then loads the scene.</summary>
+    public static void Load(int scene, Action saved = null)
+    {
+        PlayerPrefs.DeleteAll();
+        foreach (Type type in typeof(MenuButtonsHandler).Assembly.GetTypes())
+        {
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(field => !field.IsLiteral && !field.IsInitOnly))
+            {
+                field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+            }
+            type.TypeInitializer?.Invoke(null, null);
+        }
+        saved?.Invoke();
+        Time.timeScale = 1f;
+        EngineLoop.ReleaseKey(KeyCode.Escape);
+        EngineLoop.ReleaseMouse();
+        EngineLoop.OpenedURLs.Clear();
+        EngineLoop.SoundsHeard.Clear();
+        SceneBuilder.Start();
+        if (scene != 0)
+        {
+            EngineLoop.LoadScene(scene);
+        }
+        EngineLoop.Frame(Step);
+    }
+
+    public static T Handler<T>() where T : MonoBehaviour
+    {
+        return (T)Program.Handler();
+    }
+
+    public static void Frames(int count)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            EngineLoop.Frame(Step);
+        }
+    }
+
+    public static void Wait(float seconds)
+    {
+        Frames((int)Math.Round(seconds / Step));
+    }
+
+    /// <summary>A button click as the example passes it on: the call, then a frame.</summary>
+    public static void Click(Action click)
+    {
+        click();
+        EngineLoop.Frame(Step);
+    }
+
+    public static void Escape()
+    {
+        Program.Press(() => EngineLoop.PressKey(KeyCode.Escape), () => EngineLoop.ReleaseKey(KeyCode.Escape));
+    }
+
+    public static void Tap()
+    {
+        Program.Press(() => EngineLoop.PressMouse(new Vector3(Screen.width / 2f, Screen.height / 2f, 0f)), EngineLoop.ReleaseMouse);
+    }
+
+    public static GameObject Find(string name)
+    {
+        return EngineLoop.SceneObjects.First(obj => obj.name == name);
+    }
+
+    public static bool Shown(string name)
+    {
+        return Find(name).activeSelf;
+    }
+}
