@@ -632,11 +632,6 @@ public class MenuButtonsHandler : MonoBehaviour {
 				lastHandDemo.SetActive(false);	
 				lastClickHereDemo.SetActive(false);	
 			}
-			else
-			{
-				demoHands[32].SetActive(false);				
-				demoHands[33].SetActive(false);
-			}
 
 			// At step 8 this reads the MP5 as unowned, but the enclosing block requires it to be
 			// owned, so within this frame the two conditions cannot both hold.

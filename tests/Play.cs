@@ -24,9 +24,12 @@ static class Play
             {
                 field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
             }
-            type.TypeInitializer?.Invoke(null, null);
         }
+        GamePlayButtonsHandler.playerHitValueCount = 100;
         saved?.Invoke();
+        // A static initializer runs once a process, so the settings are started from the saves here.
+        MyAudioSettings.soundEffects = PlayerPrefs.GetString("SoundOn") == "False" ? 0 : 1;
+        MyAudioSettings.background = PlayerPrefs.GetString("MusicOn") == "False" ? 0 : 1;
         Time.timeScale = 1f;
         EngineLoop.ReleaseKey(KeyCode.Escape);
         EngineLoop.ReleaseMouse();
@@ -78,6 +81,11 @@ static class Play
     public static GameObject Find(string name)
     {
         return EngineLoop.SceneObjects.First(obj => obj.name == name);
+    }
+
+    public static string Text(string name)
+    {
+        return Find(name).GetComponent<UnityEngine.UI.Text>().text;
     }
 
     public static bool Shown(string name)
