@@ -27,6 +27,7 @@ public static class Program
             {
                 continue;
             }
+            object scene = EngineLoop.SceneObjects;
             MonoBehaviour handler = Handler();
             MethodInfo click = handler.GetType().GetMethod(words[0], BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
             if (click != null)
@@ -56,6 +57,11 @@ public static class Program
             else
             {
                 Console.WriteLine("accepted: a public method of " + handler.GetType().Name + ", escape, tap, wait S, show");
+            }
+            if (EngineLoop.SceneObjects != scene && !EngineLoop.HasQuit)
+            {
+                // As in Unity, a new scene runs its first frame before it is seen.
+                EngineLoop.Frame(FrameStep);
             }
         }
     }

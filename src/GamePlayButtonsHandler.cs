@@ -778,7 +778,7 @@ public class GamePlayButtonsHandler : MonoBehaviour
             PlayerPrefs.SetInt("WavesCompleted", 7);
             PlayerPrefs.SetInt("MissionsCompleted", 3);
             PlayerPrefs.SetInt("totalGameGold", PlayerPrefs.GetInt("totalGameGold") + 6);
-            coinRewaredOnMissionComplete.text = "4";
+            coinRewaredOnMissionComplete.text = "6";
             PlayerPrefs.SetString("Mission3Complete", "True");
         }
         else
