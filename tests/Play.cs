@@ -25,7 +25,6 @@ static class Play
                 field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
             }
         }
-        GamePlayButtonsHandler.playerHitValueCount = 100;
         saved?.Invoke();
         // A static initializer runs once a process, so the settings are started from the saves here.
         MyAudioSettings.soundEffects = PlayerPrefs.GetString("SoundOn") == "False" ? 0 : 1;
