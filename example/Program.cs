@@ -37,11 +37,11 @@ public static class Program
             }
             else if (words[0] == "escape")
             {
-                Press(() => EngineLoop.PressKey(KeyCode.Escape), () => EngineLoop.ReleaseKey(KeyCode.Escape));
+                Escape();
             }
             else if (words[0] == "tap")
             {
-                Press(() => EngineLoop.PressMouse(new Vector3(Screen.width / 2f, Screen.height / 2f, 0f)), EngineLoop.ReleaseMouse);
+                Tap();
             }
             else if (words[0] == "wait" && words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
             {
@@ -73,8 +73,19 @@ public static class Program
             .First(handler => handler != null);
     }
 
+    public static void Escape()
+    {
+        Press(() => EngineLoop.PressKey(KeyCode.Escape), () => EngineLoop.ReleaseKey(KeyCode.Escape));
+    }
+
+    /// <summary>A press of the mouse button at the middle of the screen.</summary>
+    public static void Tap()
+    {
+        Press(() => EngineLoop.PressMouse(new Vector3(Screen.width / 2f, Screen.height / 2f, 0f)), EngineLoop.ReleaseMouse);
+    }
+
     /// <summary>A short press: down on the first of three frames and held through them.</summary>
-    public static void Press(Action down, Action up)
+    static void Press(Action down, Action up)
     {
         down();
         for (int i = 0; i < 3; i++)

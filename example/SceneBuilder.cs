@@ -40,11 +40,8 @@ public static class SceneBuilder
         "timerText1Dummy", "timerText1TimeSlow", "zombieHitPlayerBloodTex", "zombieDogHitPlayerBloodTex",
     };
 
-    static readonly Dictionary<string, string> aliases = new Dictionary<string, string>
-    {
-        { "startMission1Screen", "MissionSlcScreens" }, { "startMission2Screen", "MissionSlcScreens" },
-        { "buyDialogM1911", "BuyWeaponsItems" }, { "buyDialogMP5", "BuyWeaponsItems" },
-    };
+    /// <summary>Fields that name an entry of an array field; Build wires them to it.</summary>
+    static readonly string[] aliases = { "startMission1Screen", "startMission2Screen", "buyDialogM1911", "buyDialogMP5" };
 
     /// <summary>Registers the builder with the engine's loop and loads scene 0.</summary>
     public static void Start()
@@ -70,7 +67,7 @@ public static class SceneBuilder
         foreach (FieldInfo field in handler.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
             Type type = field.FieldType;
-            if (aliases.ContainsKey(field.Name))
+            if (aliases.Contains(field.Name))
             {
                 continue;
             }

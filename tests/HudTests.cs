@@ -58,9 +58,9 @@ public class HudTests
         Assert.True(Play.Shown("GUIBtns") && Play.Shown("pausebtn") && Play.Shown("gameplayObjects[0]"));
         Assert.Equal(1f, Time.timeScale);
 
-        Play.Escape();
+        Program.Escape();
         Assert.True(Play.Shown("PauseDialog"));
-        Play.Escape();
+        Program.Escape();
         Assert.False(Play.Shown("PauseDialog"));
         Assert.Equal(1f, Time.timeScale);
 
@@ -151,11 +151,11 @@ public class HudTests
         Assert.Equal("12", DialogText(hud.MissionComplete, "TextTotalKills"));
         Play.Wait(1.5f);
         Assert.True(Play.Shown("TapToContinue"));
-        Play.Tap();
+        Program.Tap();
         Assert.Equal(1, Application.loadedLevel);
         Play.Wait(0.4f);
         Assert.False(Play.Shown("TapToContinue"));
-        Play.Tap();
+        Program.Tap();
         Assert.Equal(0, Application.loadedLevel);
         Assert.Equal(0, zombieDeath.NumOfZombiesKilled + zombieDeath.counterzombiedeath);
 

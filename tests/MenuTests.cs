@@ -47,7 +47,7 @@ public class MenuTests
     {
         MenuButtonsHandler menu = Menu();
 
-        Play.Escape();
+        Program.Escape();
         Assert.True(Play.Shown("QuitScreen"));
         Assert.False(Play.Shown("Title"));
         Assert.False(Play.Find("Music").GetComponent<AudioSource>().isPlaying);
@@ -56,12 +56,12 @@ public class MenuTests
         Assert.True(Play.Shown("Title"));
         Assert.True(Play.Find("Music").GetComponent<AudioSource>().isPlaying);
 
-        Play.Escape();
+        Program.Escape();
         Play.Click(menu.onQiutNoBtnClick);
         Assert.False(Play.Shown("QuitScreen"));
         Assert.Contains("store/apps/details", Assert.Single(EngineLoop.OpenedURLs));
 
-        Play.Escape();
+        Program.Escape();
         Play.Click(menu.onQiutYesBtnClick);
         Assert.True(EngineLoop.HasQuit);
     }

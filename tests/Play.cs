@@ -67,16 +67,6 @@ static class Play
         EngineLoop.Frame(Step);
     }
 
-    public static void Escape()
-    {
-        Program.Press(() => EngineLoop.PressKey(KeyCode.Escape), () => EngineLoop.ReleaseKey(KeyCode.Escape));
-    }
-
-    public static void Tap()
-    {
-        Program.Press(() => EngineLoop.PressMouse(new Vector3(Screen.width / 2f, Screen.height / 2f, 0f)), EngineLoop.ReleaseMouse);
-    }
-
     public static GameObject Find(string name)
     {
         return EngineLoop.SceneObjects.First(obj => obj.name == name);
