@@ -64,6 +64,8 @@ public static class Program
                 EngineLoop.Frame(FrameStep);
             }
         }
+        // The input has ended: the player closed the game, so the saves are written.
+        PlayerPrefs.Save();
     }
 
     /// <summary>The handler of the loaded scene.</summary>

@@ -2,6 +2,9 @@
 // colours and the device, with only the members the game's scripts call.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -88,8 +91,10 @@ namespace UnityEngine
             return EngineLoop.pendingAsync;
         }
 
+        /// <summary>Writes the saves, as the engine does when the application quits.</summary>
         public static void Quit()
         {
+            PlayerPrefs.Save();
             EngineLoop.HasQuit = true;
         }
 
@@ -107,10 +112,31 @@ namespace UnityEngine
         public float progress { get; internal set; }
     }
 
-    /// <summary>Held in memory for the life of the process.</summary>
+    /// <summary>
+    /// Kept in PlayerPrefs.txt in the working directory, one key a line: read on first use, written
+    /// whole by Save().
+    /// </summary>
     public static class PlayerPrefs
     {
-        static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        const string FileName = "PlayerPrefs.txt";
+        static Dictionary<string, object> loaded;
+
+        static Dictionary<string, object> values
+        {
+            get
+            {
+                if (loaded == null)
+                {
+                    loaded = new Dictionary<string, object>();
+                    foreach (string line in File.Exists(FileName) ? File.ReadAllLines(FileName) : new string[0])
+                    {
+                        string[] parts = line.Split('\t');
+                        loaded[parts[1]] = parts[0] == "int" ? int.Parse(parts[2], CultureInfo.InvariantCulture) : parts[2];
+                    }
+                }
+                return loaded;
+            }
+        }
 
         public static int GetInt(string key)
         {
@@ -132,8 +158,10 @@ namespace UnityEngine
             values[key] = value;
         }
 
+        /// <summary>A line is the type, the key and the value, split by tabs.</summary>
         public static void Save()
         {
+            File.WriteAllLines(FileName, values.Select(pair => (pair.Value is int ? "int" : "string") + "\t" + pair.Key + "\t" + Convert.ToString(pair.Value, CultureInfo.InvariantCulture)));
         }
 
         public static void DeleteAll()
