@@ -219,11 +219,6 @@ public class MenuButtonsHandler : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		if (Input.GetKey (KeyCode.Escape)) 
-		{
-			gameQuitThroughEscape ();
-		}
-	
 		//Loading Operation ...
 		if(asyncLoadingOperation != null)
 		{
@@ -1849,11 +1844,10 @@ public class MenuButtonsHandler : MonoBehaviour {
 		isDemobackButtonHand = true;
 		demoHands[20].SetActive(false);
 		demoHands[21].SetActive(false);
-		if(PlayerPrefs.GetInt("equippedMP5") == 1)
+		if(PlayerPrefs.GetInt("equippedMP5") == 1 && PlayerPrefs.GetInt("isbackfromsecondmission") == 0)
 		{
-			// This is the entry into the second-mission tutorial chain. Any close of the weapon
-			// buy dialog while the MP5 is owned resets the step to 1, whatever step had been
-			// reached before.
+			// This is the entry into the second-mission tutorial chain: the first close of the
+			// weapon buy dialog while the MP5 is owned sets step 1.
 			PlayerPrefs.SetInt("isbackfromsecondmission",1);
 		}
 		

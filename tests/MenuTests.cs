@@ -57,6 +57,14 @@ public class MenuTests
         Assert.True(Play.Find("Music").GetComponent<AudioSource>().isPlaying);
 
         Program.Escape();
+        Program.Escape();
+        Assert.False(Play.Shown("QuitScreen"));
+        Play.Click(menu.onSettingsClick);
+        Program.Escape();
+        Assert.False(Play.Shown("QuitScreen"));
+        Play.Click(menu.onSettingsCrossClick);
+
+        Program.Escape();
         Play.Click(menu.onQiutNoBtnClick);
         Assert.False(Play.Shown("QuitScreen"));
         Assert.Contains("store/apps/details", Assert.Single(EngineLoop.OpenedURLs));
@@ -343,6 +351,12 @@ public class MenuTests
         Assert.False(Play.Shown("demoHands[32]") || Play.Shown("lastHandDemo"));
         Assert.True(menu.mission1Icon.GetComponent<Button>().interactable && menu.shopScrolRect.GetComponent<ScrollRect>().vertical);
         Play.Click(menu.onMission2btnClick);
+        Assert.Equal(8, PlayerPrefs.GetInt("isbackfromsecondmission"));
+
+        Play.Click(menu.onMission2ClosebtnClick);
+        Play.Click(menu.onWeaponsClick);
+        Play.Click(menu.OnBuyWeaponsBtnClick);
+        Play.Click(menu.OnBuyWeaponscloseBtnClick);
         Assert.Equal(8, PlayerPrefs.GetInt("isbackfromsecondmission"));
     }
 
