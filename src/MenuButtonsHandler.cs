@@ -404,8 +404,8 @@ public class MenuButtonsHandler : MonoBehaviour {
 			demoHands[9].SetActive(false);
 		}
 		
-		// The latch at 377 flips back only when the block at 358 clears it, so the deferred call
-		// is not repeated every frame.
+		// The startMissionDamoDone latch set here flips back only when a block above clears it,
+		// so the deferred call is not repeated every frame.
 		if( isDemoFrstMission == false && isDemoMissionStartBtnHand == true && PlayerPrefs.GetInt("isDemoStausMission1") == 0)
 		{
 			if(startMissionDamoDone == false)
@@ -451,8 +451,8 @@ public class MenuButtonsHandler : MonoBehaviour {
 				demoHands[16].SetActive(true);
 				demoHands[17].SetActive(true);
 				crossBtnOfStartMission2.GetComponent<Button>().interactable =false;
-				// DemoDone 0 to 1 makes this start-button hint fire once per save. The block at
-				// 424 uses 2 for the same purpose when the MP5 is already owned.
+				// DemoDone 0 to 1 makes this start-button hint fire once per save. The block
+				// below uses 2 for the same purpose when the MP5 is already owned.
 				PlayerPrefs.SetInt("DemoDone",1);
 			}
 			
