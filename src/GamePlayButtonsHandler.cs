@@ -145,15 +145,15 @@ public class GamePlayButtonsHandler : MonoBehaviour
 
         // Saves the level from the scene index. Scenes other than 1–3 leave the previous saved
         // value, which Update reads for its level-specific logic.
-        if (UnityEngine.Application.loadedLevel==1)
+        if (Application.loadedLevel==1)
         {
             PlayerPrefs.SetInt("currentGameLevel", 1);
         }
-        else if (UnityEngine.Application.loadedLevel == 2)
+        else if (Application.loadedLevel == 2)
         {
             PlayerPrefs.SetInt("currentGameLevel", 2);
         }
-        else if (UnityEngine.Application.loadedLevel == 3)
+        else if (Application.loadedLevel == 3)
         {
             PlayerPrefs.SetInt("currentGameLevel", 3);
         }
@@ -192,10 +192,10 @@ public class GamePlayButtonsHandler : MonoBehaviour
 
             }
             int dummysec = (int)(timer11Dummy % 60 == 60 ? 0 : timer11Dummy % 60);
-            int dummyMin = (int)(timer21Dummy / 60);
+            int dummyMin = timer21Dummy / 60;
             timeshow1Dummy = string.Format("{0:00}:{1:00}", dummyMin, dummysec);
 
-            timerText1Dummy.GetComponent<Text>().text = string.Empty + timeshow1Dummy;
+            timerText1Dummy.GetComponent<Text>().text = timeshow1Dummy;
            
 
         }
@@ -218,10 +218,10 @@ public class GamePlayButtonsHandler : MonoBehaviour
 
             }
             int Tsec = (int)(timer11TimeSlow % 60 == 60 ? 0 : timer11TimeSlow % 60);
-            int Tmin = (int)(timer21TimeSlow / 60);
+            int Tmin = timer21TimeSlow / 60;
             timeshow1TimeSlow = string.Format("{0:00}:{1:00}", Tmin, Tsec);
 
-            timerText1TimeSlow.GetComponent<Text>().text = string.Empty + timeshow1TimeSlow;
+            timerText1TimeSlow.GetComponent<Text>().text = timeshow1TimeSlow;
 
 
         }
@@ -241,10 +241,10 @@ public class GamePlayButtonsHandler : MonoBehaviour
                 }
                 // Worked example: timer1 = 75.4 gives sec 15 and min 1, shown as "01:15".
                 int sec = (int)(timer1 % 60 == 60 ? 0 : timer1 % 60);
-                int min = (int)(timer2 / 60);
+                int min = timer2 / 60;
                 timeshow = string.Format("{0:00}:{1:00}", min, sec);
 
-                timerText.GetComponent<Text>().text = string.Empty + timeshow;
+                timerText.GetComponent<Text>().text = timeshow;
 
                 // In the last 30 seconds the label alternates each whole second, red on even
                 // seconds and white on odd ones.
@@ -553,7 +553,7 @@ public class GamePlayButtonsHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("MedikitPurchase") == 1)
         {
             GoldPurchasedItemsBtns[0].SetActive(true);
-            GoldPurchasedItemsCountText[0].GetComponent<Text>().text =  "+" + PlayerPrefs.GetInt("MedikitCounter"); ;
+            GoldPurchasedItemsCountText[0].GetComponent<Text>().text =  "+" + PlayerPrefs.GetInt("MedikitCounter");
         }
         else
         {
@@ -563,7 +563,7 @@ public class GamePlayButtonsHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("TimeSlowPurchase") == 1)
         {
             GoldPurchasedItemsBtns[1].SetActive(true);
-            GoldPurchasedItemsCountText[1].GetComponent<Text>().text = "+" + PlayerPrefs.GetInt("TimeSlowCounter"); ;
+            GoldPurchasedItemsCountText[1].GetComponent<Text>().text = "+" + PlayerPrefs.GetInt("TimeSlowCounter");
         }
         else
         {
@@ -1012,8 +1012,8 @@ public class GamePlayButtonsHandler : MonoBehaviour
 
         MissionComplete.SetActive(true);
 
-        MissionComplete.gameObject.transform.FindChild("CashText").GetComponent<Text>().text  = "$ " + zombieDeath.counterzombiedeath;
-        MissionComplete.gameObject.transform.FindChild("TextTotalKills").GetComponent<Text>().text = string.Empty + zombieDeath.NumOfZombiesKilled;
+        MissionComplete.transform.FindChild("CashText").GetComponent<Text>().text  = "$ " + zombieDeath.counterzombiedeath;
+        MissionComplete.transform.FindChild("TextTotalKills").GetComponent<Text>().text = string.Empty + zombieDeath.NumOfZombiesKilled;
 
         Invoke("showTapToContinue", 1.5f);
         // Presses are ignored until this delayed call arms the full-screen check 2 s later.
@@ -1049,8 +1049,8 @@ public class GamePlayButtonsHandler : MonoBehaviour
         PlayerPrefs.SetInt("TotalPlayerKill", PlayerPrefs.GetInt("TotalPlayerKill") + 1);
 
 
-        MissionFailed.gameObject.transform.FindChild("CashText").GetComponent<Text>().text = "$ " + zombieDeath.counterzombiedeath;
-        MissionFailed.gameObject.transform.FindChild("TextTotalKills").GetComponent<Text>().text = string.Empty + zombieDeath.NumOfZombiesKilled;
+        MissionFailed.transform.FindChild("CashText").GetComponent<Text>().text = "$ " + zombieDeath.counterzombiedeath;
+        MissionFailed.transform.FindChild("TextTotalKills").GetComponent<Text>().text = string.Empty + zombieDeath.NumOfZombiesKilled;
         MF_MC = true;
     }
 
