@@ -35,7 +35,7 @@ public class GamePlayButtonsHandler : MonoBehaviour
     private bool isReloadText = false;
     public GameObject[] pauseTips;
     private int randomTipsGenerator;
-    private int randomScreamSoundGenerator;
+    private int screamSoundIndex;
     public GameObject Welldone;
     public AudioClip WelldoneSound;
 
@@ -828,21 +828,21 @@ public class GamePlayButtonsHandler : MonoBehaviour
     }
 
     /// <summary>
-    /// Alternates between the first two clips rather than picking one at random, so
-    /// ZombiesScreamingSound needs at least two entries.
+    /// Alternates between the first two clips, so ZombiesScreamingSound needs at least two
+    /// entries.
     /// </summary>
     void ZombiesScreaming()
     {
         if (PlayerPrefs.GetString("SoundOn") == "True" && ZombiesAI.isMissionFailed == false && isMissionComplete==false
             && isPause==false && ZombiesAI.isPlayerDeathOccured==false)
         {
-            if(randomScreamSoundGenerator == 0)
+            if(screamSoundIndex == 0)
             {
                 if (MyAudioSettings.soundEffects == 1)
                 {
                     GetComponent<AudioSource>().PlayOneShot(ZombiesScreamingSound[0], 2f);
                 }
-                randomScreamSoundGenerator = 1;
+                screamSoundIndex = 1;
             }
             else
             {
@@ -850,7 +850,7 @@ public class GamePlayButtonsHandler : MonoBehaviour
                 {
                     GetComponent<AudioSource>().PlayOneShot(ZombiesScreamingSound[1], 2f);
                 }
-                randomScreamSoundGenerator = 0; 
+                screamSoundIndex = 0; 
             }
         }
     }
