@@ -77,7 +77,7 @@ public static class Program
 
     public static void Escape()
     {
-        Press(() => EngineLoop.PressKey(KeyCode.Escape), () => EngineLoop.ReleaseKey(KeyCode.Escape));
+        Press(() => EngineLoop.PressKey(KeyCode.Escape), () => { });
     }
 
     /// <summary>A press of the mouse button at the middle of the screen.</summary>

@@ -30,11 +30,6 @@ namespace UnityEngine
             return EngineLoop.keysDown.Contains(key);
         }
 
-        public static bool GetKey(KeyCode key)
-        {
-            return EngineLoop.keysHeld.Contains(key);
-        }
-
         public static bool GetMouseButton(int button)
         {
             return button == 0 && EngineLoop.mouseHeld;

@@ -23,7 +23,6 @@ namespace UnityEngine
         static float gameTime;
         internal static int pendingScene = -1;
         internal static AsyncOperation pendingAsync;
-        internal static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>();
         internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
         internal static bool mouseHeld;
         internal static Vector3 mousePosition;
@@ -35,7 +34,7 @@ namespace UnityEngine
         public static readonly List<string> SoundsHeard = new List<string>();
         public static IReadOnlyList<GameObject> SceneObjects => sceneObjects;
 
-        /// <summary>Drops the old scene's objects and invokes and builds scene i.</summary>
+        /// <summary>Drops the old scene's objects and invokes and builds the scene with that build index.</summary>
         public static void LoadScene(int index)
         {
             sceneObjects = new List<GameObject>();
@@ -92,13 +91,7 @@ namespace UnityEngine
 
         public static void PressKey(KeyCode key)
         {
-            keysHeld.Add(key);
             keysDown.Add(key);
-        }
-
-        public static void ReleaseKey(KeyCode key)
-        {
-            keysHeld.Remove(key);
         }
 
         public static void PressMouse(Vector3 position)

@@ -30,7 +30,6 @@ static class Play
         MyAudioSettings.soundEffects = PlayerPrefs.GetString("SoundOn") == "False" ? 0 : 1;
         MyAudioSettings.background = PlayerPrefs.GetString("MusicOn") == "False" ? 0 : 1;
         Time.timeScale = 1f;
-        EngineLoop.ReleaseKey(KeyCode.Escape);
         EngineLoop.ReleaseMouse();
         EngineLoop.OpenedURLs.Clear();
         EngineLoop.SoundsHeard.Clear();
