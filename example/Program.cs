@@ -13,7 +13,7 @@ using UnityEngine.UI;
 /// </summary>
 public static class Program
 {
-    const float FrameStep = 1f / 30f;
+    public const float FrameStep = 1f / 30f;
 
     public static void Main()
     {
@@ -77,24 +77,24 @@ public static class Program
 
     public static void Escape()
     {
-        Press(() => EngineLoop.PressKey(KeyCode.Escape), () => { });
+        Press(() => EngineLoop.PressKey(KeyCode.Escape));
     }
 
     /// <summary>A press of the mouse button at the middle of the screen.</summary>
     public static void Tap()
     {
-        Press(() => EngineLoop.PressMouse(new Vector3(Screen.width / 2f, Screen.height / 2f, 0f)), EngineLoop.ReleaseMouse);
+        Press(() => EngineLoop.PressMouse(new Vector3(Screen.width / 2f, Screen.height / 2f, 0f)));
+        EngineLoop.ReleaseMouse();
     }
 
     /// <summary>A short press: down on the first of three frames and held through them.</summary>
-    static void Press(Action down, Action up)
+    static void Press(Action down)
     {
         down();
         for (int i = 0; i < 3; i++)
         {
             EngineLoop.Frame(FrameStep);
         }
-        up();
     }
 
     /// <summary>Each active object of the scene, with its text or value.</summary>

@@ -12,8 +12,6 @@ using Xunit;
 /// </summary>
 static class Play
 {
-    public const float Step = 1f / 30f;
-
     /// <summary>Clears the saves and the game's statics, then loads the scene.</summary>
     public static void Load(int scene, Action saved = null)
     {
@@ -38,7 +36,7 @@ static class Play
         {
             EngineLoop.LoadScene(scene);
         }
-        EngineLoop.Frame(Step);
+        EngineLoop.Frame(Program.FrameStep);
     }
 
     public static T Handler<T>() where T : MonoBehaviour
@@ -50,20 +48,20 @@ static class Play
     {
         for (int i = 0; i < count; i++)
         {
-            EngineLoop.Frame(Step);
+            EngineLoop.Frame(Program.FrameStep);
         }
     }
 
     public static void Wait(float seconds)
     {
-        Frames((int)Math.Round(seconds / Step));
+        Frames((int)Math.Round(seconds / Program.FrameStep));
     }
 
     /// <summary>A button click as the example passes it on: the call, then a frame.</summary>
     public static void Click(Action click)
     {
         click();
-        EngineLoop.Frame(Step);
+        EngineLoop.Frame(Program.FrameStep);
     }
 
     public static GameObject Find(string name)
